@@ -319,6 +319,8 @@ namespace TwainScanner
                         this.pBar.Value = checked((int)Math.Round((double)(offset * this.pBar.Maximum) / (double)unchecked(filedata.Length)));                       
                         dt.Rows[i]["Done"] = Conversions.ToString(checked((int)Math.Round((double)(offset * this.pBar.Maximum) / (double)unchecked(filedata.Length))))+" %";
                     }
+                    if (Operators.ConditionalCompareObjectEqual(dt.Rows[i]["stDel"], "1", false))
+                        continue;
                     dt.Rows[i]["Done"] = Conversions.ToString(100) + " %";
                 
                     Image returnImage = Image.FromFile(Conversions.ToString(Lv.Items[i].Tag));
@@ -351,13 +353,10 @@ namespace TwainScanner
 
                     byte[] data = Encoding.UTF8.GetBytes(postData);
                     request.ContentLength = data.Length;
-                    Stream stream = request.GetRequestStream();                    
-                    stream.Write(data, 0, data.Length);
-                    
-                  
-
                     try
                     {                        
+                        Stream stream = request.GetRequestStream();
+                        stream.Write(data, 0, data.Length);
                         System.Net.WebResponse response = request.GetResponse();
                         Stream dataStream = response.GetResponseStream();
                         StreamReader reader = new StreamReader(dataStream);
@@ -370,9 +369,9 @@ namespace TwainScanner
                     {
                         ProjectData.SetProjectError(ex);                     
                         Interaction.MsgBox("อัพโหลดไม่สำเร็จ", MsgBoxStyle.OkOnly, null);
-                        this.Close();
+                        this.Invoke((MethodInvoker)this.Close);
                         ProjectData.ClearProjectError();
-                      
+                        break;
                     }
 
                 }

@@ -111,14 +111,15 @@ namespace TwainScanner
                 if (this._twain32.ImageCount > 0)
                 {
                     int num = this._twain32.ImageCount - 1;
+                    int first = this.Img1.Images.Count;
                     for (int index = 0; index <= num; ++index)
                     {                        
                         Image image = this._twain32.GetImage(index);
-                        string text = Microsoft.VisualBasic.FileIO.SpecialDirectories.MyDocuments + "\\" + string.Format("{0}_1.{1}", index, "jpg");
-                        this.Img1.Images.Add(Conversions.ToString(index), this.ConvertGrey((Bitmap)image,text,0));
+                        string text = Microsoft.VisualBasic.FileIO.SpecialDirectories.MyDocuments + "\\" + string.Format("{0}_1.{1}", first + index, "jpg");
+                        this.Img1.Images.Add(Conversions.ToString(first + index), this.ConvertGrey((Bitmap)image,text,0));
                         ListViewItem item = new ListViewItem
                         {
-                            ImageKey = Conversions.ToString(index),
+                            ImageKey = Conversions.ToString(first + index),
                             Tag = text,
                             Text = Conversions.ToString(index)
                         };
@@ -162,6 +163,7 @@ namespace TwainScanner
         {
             WebClient wc = new WebClient();
             byte[] imageBytes = wc.DownloadData(url);
+            wc.Dispose();
             MemoryStream ms = new MemoryStream(imageBytes);
             Image image = new Bitmap(ms);         
             return image;
@@ -275,11 +277,10 @@ namespace TwainScanner
                     '\\'
                     });
                     string text2 = array2[checked(array2.Length - 1)];
-                    Img1.Images.Add(text2, ConvertGrey((Bitmap)getImg(text),text,1));
-                    string[] array3 = text.Split(new char[]
-                    {
-                    '.'
-                    });
+                    Image source = getImg(text);
+                    Img1.Images.Add(text2, ConvertGrey((Bitmap)source,text,1));
+                    source.Dispose();
+                    string[] array3 = { text.Substring(0, text.LastIndexOf('.')), text.Substring(text.LastIndexOf('.') + 1) };
                     
                     ListViewItem listViewItem = new ListViewItem();
                     listViewItem.ImageKey = text2;
@@ -301,7 +302,7 @@ namespace TwainScanner
                 
                 if (Operators.ConditionalCompareObjectEqual(dt.Rows[i]["stUp"], "", false))
                 {                   
-                    dt.Rows[i]["stUp"] = "1";
+                    this.Invoke((MethodInvoker)delegate { dt.Rows[i]["stUp"] = "1"; });
                     byte[] filedata = System.IO.File.ReadAllBytes(Conversions.ToString(Lv.Items[i].Tag));
                     int totalSize = filedata.Length;
                     
@@ -311,23 +312,23 @@ namespace TwainScanner
                     {
                         if (Operators.ConditionalCompareObjectEqual(dt.Rows[i]["stDel"], "1", false))
                         {                            
-                            dt.Rows[i]["Done"] = "Cancel";
+                            this.Invoke((MethodInvoker)delegate { dt.Rows[i]["Done"] = "Cancel"; });
                             break;
                         }
 
 
-                        this.pBar.Value = checked((int)Math.Round((double)(offset * this.pBar.Maximum) / (double)unchecked(filedata.Length)));                       
-                        dt.Rows[i]["Done"] = Conversions.ToString(checked((int)Math.Round((double)(offset * this.pBar.Maximum) / (double)unchecked(filedata.Length))))+" %";
+                        bWorker.ReportProgress(checked((int)Math.Round((double)(offset * this.pBar.Maximum) / (double)unchecked(filedata.Length))));
+                        this.Invoke((MethodInvoker)delegate { dt.Rows[i]["Done"] = Conversions.ToString(checked((int)Math.Round((double)(offset * this.pBar.Maximum) / (double)unchecked(filedata.Length))))+" %"; });
                     }
                     if (Operators.ConditionalCompareObjectEqual(dt.Rows[i]["stDel"], "1", false))
                         continue;
-                    dt.Rows[i]["Done"] = Conversions.ToString(100) + " %";
+                    this.Invoke((MethodInvoker)delegate { dt.Rows[i]["Done"] = Conversions.ToString(100) + " %"; });
                 
                     Image returnImage = Image.FromFile(Conversions.ToString(Lv.Items[i].Tag));
                     ImageConverter converter = new ImageConverter();
                     byte[] imgbyte= (byte[])converter.ConvertTo(returnImage, typeof(byte[]));
                     string strbase64 = Convert.ToBase64String(imgbyte);
-                    strbase64 = "data:image/jpeg;base64," + strbase64;
+                    strbase64 = WebUtility.UrlEncode("data:image/jpeg;base64," + strbase64);
                     returnImage.Dispose();
                     HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://docs.example/api/upload");
                     
@@ -357,6 +358,7 @@ namespace TwainScanner
                     {                        
                         Stream stream = request.GetRequestStream();
                         stream.Write(data, 0, data.Length);
+                        stream.Close();
                         System.Net.WebResponse response = request.GetResponse();
                         Stream dataStream = response.GetResponseStream();
                         StreamReader reader = new StreamReader(dataStream);
@@ -369,7 +371,7 @@ namespace TwainScanner
                     {
                         ProjectData.SetProjectError(ex);                     
                         Interaction.MsgBox("อัพโหลดไม่สำเร็จ", MsgBoxStyle.OkOnly, null);
-                        this.Invoke((MethodInvoker)this.Close);
+                        e.Cancel = true;
                         ProjectData.ClearProjectError();
                         break;
                     }
@@ -395,6 +397,11 @@ namespace TwainScanner
 
         private void bWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {            
+            if (e.Cancelled)
+            {
+                this.Close();
+                return;
+            }
             Interaction.MsgBox("อัพโหลดรูปภาพเรียบร้อย", MsgBoxStyle.OkOnly, null);
             this.Hide();
             System.Threading.Thread.Sleep(100);                                       
@@ -573,7 +580,7 @@ namespace TwainScanner
                 new float[] {0,0,0,1,0},
                 new float[] {0,0,0,0,1}});
 
-            string[] strFile = pFile.Split('.');
+            string[] strFile = { pFile.Substring(0, pFile.LastIndexOf('.')), pFile.Substring(pFile.LastIndexOf('.') + 1) };
             Bitmap rImg = new Bitmap(img);
             ImageAttributes iAtt = new ImageAttributes();
             iAtt.SetColorMatrix(cm);

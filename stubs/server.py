@@ -98,11 +98,7 @@ class Handler(http.server.BaseHTTPRequestHandler):
         self.answer(200, soap_envelope(result), xml)
 
     def upload(self, body):
-        # The client does not URL-encode its fields: split them by hand so a '+' stays a '+'.
-        fields = {}
-        for pair in body.decode("utf-8", "replace").split("&"):
-            key, _, value = pair.partition("=")
-            fields[key] = urllib.parse.unquote(value)
+        fields = dict(urllib.parse.parse_qsl(body.decode("utf-8", "replace")))
         if not all(fields.get(key) for key in ("home", "path", "name")):
             return self.answer(400, "home, path and name are required")
         prefix = "data:image/jpeg;base64,"

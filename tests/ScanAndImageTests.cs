@@ -15,10 +15,11 @@ namespace TwainScanner.Tests
     {
         public const string Title1 = "หนังสือรับ เลขที่ 1001/2569";
 
-        // Where Form1 writes the greyscale JPEG of scanned page N.
-        public static string ScanFile(int index)
+        // Where Form1 writes the greyscale JPEG of a scanned page that is image N of its image list
+        // (image 0 is the list's icon, so a first scan's pages are 1 and 2).
+        public static string ScanFile(int number)
         {
-            return SpecialDirectories.MyDocuments + "\\" + string.Format("{0}_1.{1}", index, "jpg");
+            return SpecialDirectories.MyDocuments + "\\" + string.Format("{0}_1.{1}", number, "jpg");
         }
 
         // A greyscale JPEG whose first pixel is about the given grey level.
@@ -42,7 +43,7 @@ namespace TwainScanner.Tests
         [TearDown]
         public void DeleteScans()
         {
-            for (int i = 0; i < 2; i++)
+            for (int i = 1; i <= 4; i++)
                 File.Delete(ScanFile(i));
         }
 
@@ -76,10 +77,22 @@ namespace TwainScanner.Tests
         {
             var run = new ProgramRun("1").Then(f => ProgramRun.Click(f.btnScan))
                 .Then(f => f.Lv.Items.Count == 2).Then(ProgramRun.Close).Run();
-            Assert.AreEqual(new[] { ScanFile(0), ScanFile(1) }, run.Form.Lv.Items.Cast<ListViewItem>().Select(i => i.Tag).ToArray());
-            AssertGreyJpeg(ScanFile(0), 76);
-            AssertGreyJpeg(ScanFile(1), 29);
+            Assert.AreEqual(new[] { ScanFile(1), ScanFile(2) }, run.Form.Lv.Items.Cast<ListViewItem>().Select(i => i.Tag).ToArray());
+            AssertGreyJpeg(ScanFile(1), 76);
+            AssertGreyJpeg(ScanFile(2), 29);
             Assert.IsEmpty(run.Messages);
+        }
+
+        [Test]
+        public void ScanTwiceKeepsTheFirstPagesFilesAndPictures()
+        {
+            var run = new ProgramRun("1").Then(f => ProgramRun.Click(f.btnScan)).Then(f => f.Lv.Items.Count == 2)
+                .Then(f => ProgramRun.Click(f.btnScan)).Then(f => f.Lv.Items.Count == 4).Then(ProgramRun.Close).Run();
+            ListViewItem[] items = run.Form.Lv.Items.Cast<ListViewItem>().ToArray();
+            Assert.AreEqual(new[] { ScanFile(1), ScanFile(2), ScanFile(3), ScanFile(4) }, items.Select(i => i.Tag).ToArray());
+            Assert.AreEqual(4, items.Select(i => i.ImageKey).Distinct().Count(), "pages share a picture");
+            AssertGreyJpeg(ScanFile(1), 76);
+            AssertGreyJpeg(ScanFile(4), 29);
         }
 
         [Test]
@@ -95,7 +108,7 @@ namespace TwainScanner.Tests
         [Test]
         public void ChooseFilesAddsTwoItemsWithGreyscaleCopies()
         {
-            string folder = Path.Combine(StubServer.Scratch, "picked");
+            string folder = Path.Combine(StubServer.Scratch, "picked.files");
             Directory.CreateDirectory(folder);
             string a = Path.Combine(folder, "a.png"), b = Path.Combine(folder, "b.png");
             StubServer.SavePage(a, Color.Red);
@@ -128,10 +141,10 @@ namespace TwainScanner.Tests
             new ProgramRun("1").Then(f => ProgramRun.Click(f.btnScan)).Then(f => f.Lv.Items.Count == 2)
                 .Then(f => { f.Lv.Items[0].Focused = true; return ProgramRun.Click(f.btnDelSel); })
                 .Then(f => f.Lv.Items.Count == 1)
-                .Then(f => { secondKept = !File.Exists(ScanFile(0)) && File.Exists(ScanFile(1)) && (string)f.Lv.Items[0].Tag == ScanFile(1); return ProgramRun.Click(f.btnDelAll); })
+                .Then(f => { secondKept = !File.Exists(ScanFile(1)) && File.Exists(ScanFile(2)) && (string)f.Lv.Items[0].Tag == ScanFile(2); return ProgramRun.Click(f.btnDelAll); })
                 .Then(f => f.Lv.Items.Count == 0).Then(ProgramRun.Close).Run();
             Assert.IsTrue(secondKept, "delete selected must remove the first page and its file only");
-            Assert.IsFalse(File.Exists(ScanFile(1)));
+            Assert.IsFalse(File.Exists(ScanFile(2)));
         }
 
         [Test]
@@ -141,7 +154,7 @@ namespace TwainScanner.Tests
                 .Then(f => { f.Lv.Items[1].Focused = true; return ProgramRun.Click(f.btnPreview); })
                 .Then(f => DoubleClick(f.Lv)).Then(ProgramRun.Close).Run();
             Assert.AreEqual(2, run.Form.Lv.Items.Count);
-            Assert.IsTrue(File.Exists(ScanFile(1)));
+            Assert.IsTrue(File.Exists(ScanFile(2)));
             Assert.IsEmpty(run.Messages);
         }
 

@@ -8,7 +8,7 @@ using NUnit.Framework;
 namespace TwainScanner.Tests
 {
     // Starts the stub server of stubs/ (records web service and upload API) as the program's HTTP proxy,
-    // and makes the scratch folder the tests work in. Paths here hold no dot: Form1 splits file names at '.'.
+    // and makes the scratch folder the tests work in.
     [SetUpFixture]
     public class StubServer
     {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -32,7 +33,7 @@ namespace TwainScanner.Tests
         public void CleanUp()
         {
             WebRequest.DefaultWebProxy = proxy;
-            for (int i = 0; i < 2; i++)
+            for (int i = 1; i <= 2; i++)
                 File.Delete(ScanAndImageTests.ScanFile(i));
             if (Directory.Exists(StubServer.Store))
                 Directory.Delete(StubServer.Store, true);
@@ -45,7 +46,7 @@ namespace TwainScanner.Tests
 
         private static void AssertScansDeleted()
         {
-            Assert.IsFalse(File.Exists(ScanAndImageTests.ScanFile(0)) || File.Exists(ScanAndImageTests.ScanFile(1)), "greyscale temp files left");
+            Assert.IsFalse(File.Exists(ScanAndImageTests.ScanFile(1)) || File.Exists(ScanAndImageTests.ScanFile(2)), "greyscale temp files left");
         }
 
         [Test]
@@ -53,9 +54,11 @@ namespace TwainScanner.Tests
         {
             Directory.CreateDirectory(Record1);
             File.WriteAllBytes(Path.Combine(Record1, "1001_3.jpg"), new byte[] { 1 });
-            var run = ScanTwoPages("1").Then(f => ProgramRun.Click(f.btnUpload)).Run();
+            var watch = new TableWatch();
+            var run = ScanTwoPages("1").Then(watch.Start).Then(f => ProgramRun.Click(f.btnUpload)).Run();
             Assert.AreEqual(new[] { Done }, run.Messages);
             Assert.AreEqual(new[] { "100 %", "100 %" }, run.StatusAtMessage[0]);
+            Assert.AreEqual(0, watch.OffThread, "the upload grid's table was changed off the UI thread");
             ScanAndImageTests.AssertGreyJpeg(Path.Combine(Record1, "1001_4.jpg"), 76);
             ScanAndImageTests.AssertGreyJpeg(Path.Combine(Record1, "1001_5.jpg"), 29);
             AssertScansDeleted();
@@ -106,6 +109,26 @@ namespace TwainScanner.Tests
                 Assert.AreEqual(new[] { "100 %", "Cancel" }, run.StatusAtMessage[0]);
                 Assert.AreEqual(1, holding.Bodies.Count, "the cancelled image was sent");
                 StringAssert.Contains("&name=1001_1&", holding.Bodies[0]);
+            }
+        }
+
+        // Counts the changes to the upload grid's table that are made off the program's UI thread.
+        private class TableWatch
+        {
+            public int OffThread;
+            private Thread ui;
+
+            public bool Start(Form1 form)
+            {
+                ui = Thread.CurrentThread;
+                ((DataTable)typeof(Form1).GetField("dt", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).ColumnChanged += Changed;
+                return true;
+            }
+
+            private void Changed(object sender, DataColumnChangeEventArgs e)
+            {
+                if (Thread.CurrentThread != ui)
+                    Interlocked.Increment(ref OffThread);
             }
         }
 

@@ -397,7 +397,9 @@ namespace TwainScanner
 
         private void bWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {            
-            if (e.Cancelled)
+            if (e.Error != null)
+                Interaction.MsgBox("อัพโหลดไม่สำเร็จ", MsgBoxStyle.OkOnly, null);
+            if (e.Cancelled || e.Error != null)
             {
                 this.Close();
                 return;

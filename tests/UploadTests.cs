@@ -112,6 +112,21 @@ namespace TwainScanner.Tests
             }
         }
 
+        [Test]
+        public void DeleteAllDuringUploadShowsFailure()
+        {
+            using (var holding = new HoldingProxy())
+            {
+                var run = ScanTwoPages("1")
+                    .Then(f => { WebRequest.DefaultWebProxy = new WebProxy(holding.Address); return ProgramRun.Click(f.btnUpload); })
+                    .Then(f => holding.Bodies.Count == 1 && ProgramRun.Click(f.btnDelAll))
+                    .Then(f => f.Lv.Items.Count == 0 && holding.Release())
+                    .Run();
+                Assert.AreEqual(new[] { Failed }, run.Messages);
+                Assert.AreEqual(1, holding.Bodies.Count);
+            }
+        }
+
         // Counts the changes to the upload grid's table that are made off the program's UI thread.
         private class TableWatch
         {

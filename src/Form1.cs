@@ -317,8 +317,9 @@ namespace TwainScanner
                         }
 
 
-                        bWorker.ReportProgress(checked((int)Math.Round((double)(offset * this.pBar.Maximum) / (double)unchecked(filedata.Length))));
-                        this.Invoke((MethodInvoker)delegate { dt.Rows[i]["Done"] = Conversions.ToString(checked((int)Math.Round((double)(offset * this.pBar.Maximum) / (double)unchecked(filedata.Length))))+" %"; });
+                        int percent = checked((int)Math.Round((double)(offset * this.pBar.Maximum) / (double)unchecked(filedata.Length)));
+                        bWorker.ReportProgress(percent);
+                        this.Invoke((MethodInvoker)delegate { dt.Rows[i]["Done"] = Conversions.ToString(percent)+" %"; });
                     }
                     if (Operators.ConditionalCompareObjectEqual(dt.Rows[i]["stDel"], "1", false))
                         continue;

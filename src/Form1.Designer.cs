@@ -37,7 +37,7 @@ namespace TwainScanner
             this.GroupBox3 = new System.Windows.Forms.GroupBox();
             this.Label2 = new System.Windows.Forms.Label();
             this.btnUpload = new System.Windows.Forms.Button();
-            this.Button1 = new System.Windows.Forms.Button();
+            this.btnSelectFile = new System.Windows.Forms.Button();
             this.bWorker = new System.ComponentModel.BackgroundWorker();
             this.DataGridView1 = new System.Windows.Forms.DataGridView();
             this.colName = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -49,7 +49,7 @@ namespace TwainScanner
             this.Panel2 = new System.Windows.Forms.Panel();
             this.Panel4 = new System.Windows.Forms.Panel();
             this.Panel5 = new System.Windows.Forms.Panel();
-            this.Button2 = new System.Windows.Forms.Button();
+            this.btnShowIP = new System.Windows.Forms.Button();
             this.lblTitle = new System.Windows.Forms.Label();
             this.Panel3 = new System.Windows.Forms.Panel();
             this.pBar = new System.Windows.Forms.ProgressBar();
@@ -116,7 +116,7 @@ namespace TwainScanner
             this.btnScan.Text = "สแกนเอกสาร";
             this.btnScan.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnScan.UseVisualStyleBackColor = true;
-            this.btnScan.Click += new System.EventHandler(this.Button1_Click);
+            this.btnScan.Click += new System.EventHandler(this.btnScan_Click);
             // 
             // btnSelectScan
             // 
@@ -128,7 +128,7 @@ namespace TwainScanner
             this.btnSelectScan.Text = "เลือกเครื่องสแกน";
             this.btnSelectScan.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSelectScan.UseVisualStyleBackColor = true;
-            this.btnSelectScan.Click += new System.EventHandler(this.Button2_Click);
+            this.btnSelectScan.Click += new System.EventHandler(this.btnSelectScan_Click);
             // 
             // GroupBox2
             // 
@@ -183,7 +183,7 @@ namespace TwainScanner
             // 
             this.GroupBox3.Controls.Add(this.Label2);
             this.GroupBox3.Controls.Add(this.btnUpload);
-            this.GroupBox3.Controls.Add(this.Button1);
+            this.GroupBox3.Controls.Add(this.btnSelectFile);
             this.GroupBox3.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.GroupBox3.Location = new System.Drawing.Point(17, 166);
             this.GroupBox3.Name = "GroupBox3";
@@ -213,17 +213,17 @@ namespace TwainScanner
             this.btnUpload.UseVisualStyleBackColor = true;
             this.btnUpload.Click += new System.EventHandler(this.btnUpload_Click);
             // 
-            // Button1
+            // btnSelectFile
             // 
-            this.Button1.Image = global::TwainScanner.My.Resources.Resources.folder_yellow_mydocuments24;
-            this.Button1.Location = new System.Drawing.Point(181, 25);
-            this.Button1.Name = "Button1";
-            this.Button1.Size = new System.Drawing.Size(159, 34);
-            this.Button1.TabIndex = 14;
-            this.Button1.Text = "เลือกเอกสาร";
-            this.Button1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.Button1.UseVisualStyleBackColor = true;
-            this.Button1.Click += new System.EventHandler(this.Button1_Click_1);
+            this.btnSelectFile.Image = global::TwainScanner.My.Resources.Resources.folder_yellow_mydocuments24;
+            this.btnSelectFile.Location = new System.Drawing.Point(181, 25);
+            this.btnSelectFile.Name = "btnSelectFile";
+            this.btnSelectFile.Size = new System.Drawing.Size(159, 34);
+            this.btnSelectFile.TabIndex = 14;
+            this.btnSelectFile.Text = "เลือกเอกสาร";
+            this.btnSelectFile.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnSelectFile.UseVisualStyleBackColor = true;
+            this.btnSelectFile.Click += new System.EventHandler(this.btnSelectFile_Click);
             // 
             // bWorker
             // 
@@ -334,7 +334,7 @@ namespace TwainScanner
             // 
             // Panel5
             // 
-            this.Panel5.Controls.Add(this.Button2);
+            this.Panel5.Controls.Add(this.btnShowIP);
             this.Panel5.Controls.Add(this.lblTitle);
             this.Panel5.Dock = System.Windows.Forms.DockStyle.Top;
             this.Panel5.Location = new System.Drawing.Point(0, 0);
@@ -342,17 +342,17 @@ namespace TwainScanner
             this.Panel5.Size = new System.Drawing.Size(937, 65);
             this.Panel5.TabIndex = 6;
             // 
-            // Button2
+            // btnShowIP
             // 
-            this.Button2.Dock = System.Windows.Forms.DockStyle.Right;
-            this.Button2.Location = new System.Drawing.Point(862, 0);
-            this.Button2.Name = "Button2";
-            this.Button2.Size = new System.Drawing.Size(75, 65);
-            this.Button2.TabIndex = 1;
-            this.Button2.Text = "Button2";
-            this.Button2.UseVisualStyleBackColor = true;
-            this.Button2.Visible = false;
-            this.Button2.Click += new System.EventHandler(this.Button2_Click_2);
+            this.btnShowIP.Dock = System.Windows.Forms.DockStyle.Right;
+            this.btnShowIP.Location = new System.Drawing.Point(862, 0);
+            this.btnShowIP.Name = "btnShowIP";
+            this.btnShowIP.Size = new System.Drawing.Size(75, 65);
+            this.btnShowIP.TabIndex = 1;
+            this.btnShowIP.Text = "Button2";
+            this.btnShowIP.UseVisualStyleBackColor = true;
+            this.btnShowIP.Visible = false;
+            this.btnShowIP.Click += new System.EventHandler(this.btnShowIP_Click);
             // 
             // lblTitle
             // 
@@ -448,7 +448,7 @@ namespace TwainScanner
         internal System.Windows.Forms.GroupBox GroupBox3;
         internal System.Windows.Forms.Button btnUpload;
         internal System.ComponentModel.BackgroundWorker bWorker;
-        internal System.Windows.Forms.Button Button1;
+        internal System.Windows.Forms.Button btnSelectFile;
         internal System.Windows.Forms.DataGridView DataGridView1;
         internal System.Windows.Forms.Panel Panel1;
         internal System.Windows.Forms.Panel Panel2;
@@ -458,7 +458,7 @@ namespace TwainScanner
         internal System.Windows.Forms.ProgressBar pBar;
         internal System.Windows.Forms.DataGridViewImageColumn DataGridViewImageColumn1;
         internal System.Windows.Forms.Label lblTitle;
-        internal System.Windows.Forms.Button Button2;
+        internal System.Windows.Forms.Button btnShowIP;
         internal System.Windows.Forms.Button btnClose;
         internal System.Windows.Forms.DataGridViewTextBoxColumn colName;
         internal System.Windows.Forms.DataGridViewTextBoxColumn colstUp;

@@ -87,7 +87,7 @@ namespace TwainScanner
         }
 
         // BUTTON SCAN
-        private void Button1_Click(object sender, EventArgs e)
+        private void btnScan_Click(object sender, EventArgs e)
         {
             try
             {
@@ -139,7 +139,7 @@ namespace TwainScanner
 
 
         // BUTTON SET SCAN
-        private void Button2_Click(object sender, EventArgs e)
+        private void btnSelectScan_Click(object sender, EventArgs e)
         {
             try
             {
@@ -262,7 +262,7 @@ namespace TwainScanner
         }
 
         //SELECT FILE UPLOAD
-        private void Button1_Click_1(object sender, EventArgs e)
+        private void btnSelectFile_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.Multiselect = true;
@@ -448,7 +448,7 @@ namespace TwainScanner
         }
        
 
-        private void Button2_Click_2(object sender, EventArgs e)
+        private void btnShowIP_Click(object sender, EventArgs e)
         {                                     
             MessageBox.Show(string.Format("IP Real : {0} {1}Ip Local : {2}",GetRealIP().ToString(),Constants.vbCrLf,GetLocalIP().ToString()));                    
         }

@@ -113,7 +113,7 @@ namespace TwainScanner.Tests
             string a = Path.Combine(folder, "a.png"), b = Path.Combine(folder, "b.png");
             StubServer.SavePage(a, Color.Red);
             StubServer.SavePage(b, Color.Blue);
-            var run = new ProgramRun("1").Then(f => ProgramRun.Click(f.Button1))
+            var run = new ProgramRun("1").Then(f => ProgramRun.Click(f.btnSelectFile))
                 .Then(f => FillOpenFileDialog(string.Format("\"{0}\" \"{1}\"", a, b)))
                 .Then(f => f.Lv.Items.Count == 2).Then(ProgramRun.Close).Run();
             string a1 = Path.Combine(folder, "a_1.png"), b1 = Path.Combine(folder, "b_1.png");

@@ -69,8 +69,8 @@ namespace TwainScanner
         private void Load_Title()
         {
             TwainScanner.logscan.SimpleService ws= new logscan.SimpleService();
-            string hashtable = ws.ProcessSimpleId(Conversions.ToString(this.rec_id));
-            Post mypost = JsonConvert.DeserializeObject<Post>(hashtable);
+            string json = ws.ProcessSimpleId(Conversions.ToString(this.rec_id));
+            Post mypost = JsonConvert.DeserializeObject<Post>(json);
             this.edocid = Conversions.ToInteger(mypost.edoc_id);           
             this.key_id = mypost.key_id;           
             this.doc_table = mypost.doc_table;           
@@ -115,12 +115,12 @@ namespace TwainScanner
                     for (int index = 0; index <= num; ++index)
                     {                        
                         Image image = this._twain32.GetImage(index);
-                        string text = Microsoft.VisualBasic.FileIO.SpecialDirectories.MyDocuments + "\\" + string.Format("{0}_1.{1}", first + index, "jpg");
-                        this.Img1.Images.Add(Conversions.ToString(first + index), this.ConvertGrey((Bitmap)image,text,0));
+                        string fileName = Microsoft.VisualBasic.FileIO.SpecialDirectories.MyDocuments + "\\" + string.Format("{0}_1.{1}", first + index, "jpg");
+                        this.Img1.Images.Add(Conversions.ToString(first + index), this.ConvertGrey((Bitmap)image,fileName,0));
                         ListViewItem item = new ListViewItem
                         {
                             ImageKey = Conversions.ToString(first + index),
-                            Tag = text,
+                            Tag = fileName,
                             Text = Conversions.ToString(index)
                         };
                         this.Lv.Items.Add(item);
@@ -268,24 +268,24 @@ namespace TwainScanner
             openFileDialog.Multiselect = true;
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string[] array = openFileDialog.FileNames;
-                for (int i = 0; i < array.Length; i++)
+                string[] fileNames = openFileDialog.FileNames;
+                for (int i = 0; i < fileNames.Length; i++)
                 {
-                    string text = array[i];
-                    string[] array2 = text.Split(new char[]
+                    string fileName = fileNames[i];
+                    string[] pathParts = fileName.Split(new char[]
                     {
                     '\\'
                     });
-                    string text2 = array2[checked(array2.Length - 1)];
-                    Image source = getImg(text);
-                    Img1.Images.Add(text2, ConvertGrey((Bitmap)source,text,1));
+                    string name = pathParts[checked(pathParts.Length - 1)];
+                    Image source = getImg(fileName);
+                    Img1.Images.Add(name, ConvertGrey((Bitmap)source,fileName,1));
                     source.Dispose();
-                    string[] array3 = { text.Substring(0, text.LastIndexOf('.')), text.Substring(text.LastIndexOf('.') + 1) };
+                    string[] strFile = { fileName.Substring(0, fileName.LastIndexOf('.')), fileName.Substring(fileName.LastIndexOf('.') + 1) };
                     
                     ListViewItem listViewItem = new ListViewItem();
-                    listViewItem.ImageKey = text2;
-                    listViewItem.Tag = string.Format("{0}_1.{1}", array3[0], array3[1]);
-                    listViewItem.Text = text2;
+                    listViewItem.ImageKey = name;
+                    listViewItem.Tag = string.Format("{0}_1.{1}", strFile[0], strFile[1]);
+                    listViewItem.Text = name;
                     Lv.Items.Add(listViewItem);
                 }
             }
@@ -325,12 +325,12 @@ namespace TwainScanner
                         continue;
                     this.Invoke((MethodInvoker)delegate { dt.Rows[i]["Done"] = Conversions.ToString(100) + " %"; });
                 
-                    Image returnImage = Image.FromFile(Conversions.ToString(Lv.Items[i].Tag));
+                    Image fileImage = Image.FromFile(Conversions.ToString(Lv.Items[i].Tag));
                     ImageConverter converter = new ImageConverter();
-                    byte[] imgbyte= (byte[])converter.ConvertTo(returnImage, typeof(byte[]));
+                    byte[] imgbyte= (byte[])converter.ConvertTo(fileImage, typeof(byte[]));
                     string strbase64 = Convert.ToBase64String(imgbyte);
                     strbase64 = WebUtility.UrlEncode("data:image/jpeg;base64," + strbase64);
-                    returnImage.Dispose();
+                    fileImage.Dispose();
                     HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://docs.example/api/upload");
                     
                     request.Method = "POST";
@@ -544,10 +544,10 @@ namespace TwainScanner
         {            
             int pW=Panel5.Width;
             int lblW = lblTitle.Width;
-            int h = Panel3.Width;
+            int bottomW = Panel3.Width;
             int grpW= GroupBox2.Width;                    
             this.lblTitle.Location = new Point(checked((int)Math.Round(pW / 2d - lblW / 2d)), 15);
-            this.GroupBox2.Location = new Point(checked((int)Math.Round(h / 2d - grpW / 2d)), 10);                     
+            this.GroupBox2.Location = new Point(checked((int)Math.Round(bottomW / 2d - grpW / 2d)), 10);                     
         }
       
 

@@ -96,8 +96,7 @@ namespace TwainScanner
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
-                MessageBox.Show(ex2.Message, ex2.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, ex.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 ProjectData.ClearProjectError();
             }
         }
@@ -131,8 +130,7 @@ namespace TwainScanner
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
-                MessageBox.Show(ex2.Message, ex2.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(ex.Message, ex.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 ProjectData.ClearProjectError();
             }
         }
@@ -149,8 +147,7 @@ namespace TwainScanner
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
-                MessageBox.Show(ex2.Message, ex2.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(ex.Message, ex.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 ProjectData.ClearProjectError();
             }
         }
@@ -209,7 +206,6 @@ namespace TwainScanner
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;               
                 ProjectData.ClearProjectError();
             }
         }
@@ -233,7 +229,6 @@ namespace TwainScanner
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;       
                 ProjectData.ClearProjectError();
             }
         }
@@ -464,15 +459,12 @@ namespace TwainScanner
             {
                 NetworkInterface[] nic = NetworkInterface.GetAllNetworkInterfaces();                
                 string macaddrs = string.Empty;
-                NetworkInterface[] nicArr = nic;
-                for (int i = 0; i < nicArr.Length; i++)
+                for (int i = 0; i < nic.Length; i++)
                 {
-                    NetworkInterface ni = nicArr[i];
-                    bool flag = ni.NetworkInterfaceType == NetworkInterfaceType.Ppp || ni.NetworkInterfaceType == NetworkInterfaceType.Loopback || ni.NetworkInterfaceType == NetworkInterfaceType.Tunnel;
-                    if (flag)
+                    NetworkInterface ni = nic[i];
+                    if (ni.NetworkInterfaceType == NetworkInterfaceType.Ppp || ni.NetworkInterfaceType == NetworkInterfaceType.Loopback || ni.NetworkInterfaceType == NetworkInterfaceType.Tunnel)
                         continue;
-                    bool flag2 = string.Compare(ni.GetPhysicalAddress().ToString(), string.Empty, false) != 0 & string.Compare(ni.GetPhysicalAddress().ToString(), "00000000000000E0", false) != 0;
-                    if (flag2)
+                    if (string.Compare(ni.GetPhysicalAddress().ToString(), string.Empty, false) != 0 & string.Compare(ni.GetPhysicalAddress().ToString(), "00000000000000E0", false) != 0)
                     {
                         macaddrs = ni.GetPhysicalAddress().ToString();
                         break;
@@ -483,7 +475,6 @@ namespace TwainScanner
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;               
                 result = string.Empty;
                 ProjectData.ClearProjectError();
             }
@@ -496,8 +487,7 @@ namespace TwainScanner
         private string GetLocalIP()
         {          
             string result = "";
-            IPHostEntry host;
-            host = Dns.GetHostEntry(Dns.GetHostName());
+            IPHostEntry host = Dns.GetHostEntry(Dns.GetHostName());
             int num = unchecked(host.AddressList.Length) - 1;
             for (int i = 0; i <= num; i++)
                 if (host.AddressList[i].ToString().Contains("."))
@@ -524,14 +514,13 @@ namespace TwainScanner
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
-                Interaction.MsgBox("open url " + ex2.Message, MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox("open url " + ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
                 return Conversions.ToString(0);
             }          
 
             StreamReader sr = new StreamReader(st);
-            string tmp = sr.ReadLine();
+            sr.ReadLine();
             string ip = sr.ReadLine();
             st.Close();
             sr.Close();

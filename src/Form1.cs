@@ -271,7 +271,7 @@ namespace TwainScanner
                     {
                     '\\'
                     });
-                    string name = pathParts[checked(pathParts.Length - 1)];
+                    string name = pathParts[pathParts.Length - 1];
                     Image source = getImg(fileName);
                     Img1.Images.Add(name, ConvertGrey((Bitmap)source,fileName,1));
                     source.Dispose();
@@ -312,13 +312,13 @@ namespace TwainScanner
                         }
 
 
-                        int percent = checked((int)Math.Round((double)(offset * this.pBar.Maximum) / (double)unchecked(filedata.Length)));
+                        int percent = checked((int)Math.Round((double)(offset * this.pBar.Maximum) / filedata.Length));
                         bWorker.ReportProgress(percent);
                         this.Invoke((MethodInvoker)delegate { dt.Rows[i]["Done"] = Conversions.ToString(percent)+" %"; });
                     }
                     if (Operators.ConditionalCompareObjectEqual(dt.Rows[i]["stDel"], "1", false))
                         continue;
-                    this.Invoke((MethodInvoker)delegate { dt.Rows[i]["Done"] = Conversions.ToString(100) + " %"; });
+                    this.Invoke((MethodInvoker)delegate { dt.Rows[i]["Done"] = "100 %"; });
                 
                     Image fileImage = Image.FromFile(Conversions.ToString(Lv.Items[i].Tag));
                     ImageConverter converter = new ImageConverter();
@@ -332,7 +332,7 @@ namespace TwainScanner
                     request.ContentType = "application/x-www-form-urlencoded";                   
              
                     string postData = "";
-                    if (i == checked(Lv.Items.Count - 1))
+                    if (i == Lv.Items.Count - 1)
                         postData = "home=" + strbase64 + "&path="+ this.Path + "&name=" + edocid + "_" + checked(numFile  + i + 1)+"&table="+ doc_table + "&id="+ key_id + "&size=" +imgbyte.Length +"&num="+Lv.Items.Count;                    
                     else
                     {
@@ -407,7 +407,7 @@ namespace TwainScanner
             do
             {                             
                 SendKeys.Send("{F5}");                
-                count = checked(count + 1);
+                count++;
             }while(count<=5);
             this.Close();
 
@@ -488,7 +488,7 @@ namespace TwainScanner
         {          
             string result = "";
             IPHostEntry host = Dns.GetHostEntry(Dns.GetHostName());
-            int num = unchecked(host.AddressList.Length) - 1;
+            int num = host.AddressList.Length - 1;
             for (int i = 0; i <= num; i++)
                 if (host.AddressList[i].ToString().Contains("."))
                     result = host.AddressList[i].ToString();
@@ -516,7 +516,7 @@ namespace TwainScanner
                 ProjectData.SetProjectError(ex);
                 Interaction.MsgBox("open url " + ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
-                return Conversions.ToString(0);
+                return "0";
             }          
 
             StreamReader sr = new StreamReader(st);
@@ -535,8 +535,8 @@ namespace TwainScanner
             int lblW = lblTitle.Width;
             int bottomW = Panel3.Width;
             int grpW= GroupBox2.Width;                    
-            this.lblTitle.Location = new Point(checked((int)Math.Round(pW / 2d - lblW / 2d)), 15);
-            this.GroupBox2.Location = new Point(checked((int)Math.Round(bottomW / 2d - grpW / 2d)), 10);                     
+            this.lblTitle.Location = new Point((int)Math.Round(pW / 2d - lblW / 2d), 15);
+            this.GroupBox2.Location = new Point((int)Math.Round(bottomW / 2d - grpW / 2d), 10);                     
         }
       
 
@@ -557,7 +557,7 @@ namespace TwainScanner
             do
             {
                 SendKeys.Send("{F5}");
-                count = checked(count + 1);
+                count++;
             } while (count <= 3);
             this.Close();
             
